@@ -16,11 +16,12 @@ namespace Brarorix.Top.Common.PrivacyPolicy {
         #region Unity Event Functions
 
         /// <summary>
-        /// Awake loads the menu unconditionally, so the stored acceptance is never read and the
-        /// policy screen is never shown.
+        /// Awake loads the menu once the policy has been accepted; until then the policy screen
+        /// stays.
         /// </summary>
         private void Awake () {
-            LoadMainScene();
+            if (PrivacyPolicyPrefs.GetBool(privacyPolicyAcceptedKey))
+                LoadMainScene();
         }
 
         #endregion
