@@ -68,7 +68,7 @@ namespace Brarorix.Top.Common.PrivacyPolicy {
 
         static class PrivacyPolicyPrefs {
 
-            #region Public Statis Functions
+            #region Public Static Functions
 
             public static void SetBool(string key, bool state) {
                 PlayerPrefs.SetInt(key, state == false ? 0 : 1);
