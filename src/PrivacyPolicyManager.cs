@@ -71,7 +71,7 @@ namespace Brarorix.Top.Common.PrivacyPolicy {
             #region Public Static Functions
 
             public static void SetBool(string key, bool state) {
-                PlayerPrefs.SetInt(key, state == false ? 0 : 1);
+                PlayerPrefs.SetInt(key, state ? 1 : 0);
             }
 
             public static bool GetBool(string key) {
