@@ -76,8 +76,7 @@ namespace Brarorix.Top.Common.PrivacyPolicy {
 
             public static bool GetBool(string key) {
                 // A missing key reads as 0, so GetBool is false until acceptance has been saved.
-                var intBool = PlayerPrefs.GetInt(key);
-                return intBool == 1;
+                return PlayerPrefs.GetInt(key) == 1;
             }
 
             #endregion
